@@ -121,9 +121,7 @@ public class GameManager : MonoBehaviour {
         Animal();
         AnimalKilled = 0;
         PlayerDeath = false;
-        // The int overload of Random.Range excludes its upper bound, so with Length - 1 the last
-        // spawn point is never picked; with 3 points only indices 0 and 1 come out.
-        int SpwanPoints = Random.Range(0, PlayerSpawnpoint.Length - 1);
+        int SpwanPoints = Random.Range(0, PlayerSpawnpoint.Length);
         Player.transform.position = PlayerSpawnpoint[SpwanPoints].transform.position;
         Player.transform.rotation = PlayerSpawnpoint[SpwanPoints].transform.rotation;
 
@@ -256,6 +254,11 @@ public class GameManager : MonoBehaviour {
             if (HealthSlider.value > 0)
             {
                 Health();
+            }
+            // GameOver hides the weapons at once, so it starts only once.
+            else if (PlayerWeapons.activeSelf)
+            {
+                StartCoroutine("GameOver");
             }
             // This stays true every frame during the 3 second wait, so a new Complete coroutine
             // starts each frame and the complete panel is then selected repeatedly.
