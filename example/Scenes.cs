@@ -145,7 +145,8 @@ public static partial class Host
         manager.Crow.transform.position = new Vector3(20, 10, 0);
         manager.Crow.SetActive(false);
 
-        // Every spawn point and waypoint lies 40 or more units from the player's points.
+        // Every spawn point and waypoint lies 40 or more units from the player's points, and no
+        // waypoint within 5 of an animal's spawn point, so the animals set off walking.
         manager.SpawnPoints = new GameObject[8];
         for (int i = 0; i < 8; i++)
         {
@@ -160,7 +161,7 @@ public static partial class Host
         }
         for (int i = 0; i < 20; i++)
         {
-            Point("W" + (i + 1), 50 + 10 * (i / 4), -15 + 10 * (i % 4));
+            Point("W" + (i + 1), 60 + 10 * (i / 4), -15 + 10 * (i % 4));
         }
 
         TextMesh shotText = Engine.Prefab(new GameObject("ShotText")).AddComponent<TextMesh>();
