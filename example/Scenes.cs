@@ -10,7 +10,7 @@ public static partial class Host
 {
     static readonly string[] AnimalNames = { "Zebra", "Boar", "Bear", "Stag", "Lion", "Rhino", "Elephant", "Wolf" };
 
-    /// <summary>The screen's top-level objects, in the order the host shows them.</summary>
+    /// <summary>The screen's top-level objects, in the order the host shows them; each is named as the script's field that holds it.</summary>
     public static readonly List<GameObject> Roots = new List<GameObject>();
 
     /// <summary>What each shown object holds, as the editor's hierarchy would (for the display only).</summary>
@@ -27,8 +27,10 @@ public static partial class Host
     {
         Roots.Clear();
         Children.Clear();
-        GameObject menuPanel = Root("MenuPanel"), animalPanel = Root("AnimalPanel"), gunPanel = Root("GunPanel");
-        GameObject levelPanel = Root("LevelPanel"), loadingPanel = Root("LoadingPanel"), forbiddenPanel = Root("ForbiddenPanel");
+        Root("MenuPanel");
+        GameObject animalPanel = Root("AnimalPanel"), gunPanel = Root("GunPanel"), levelPanel = Root("LevelPanel");
+        Root("LoadingPanel");
+        Root("ForbiddenPanel");
 
         GameObject manager = new GameObject("MenuManager");
         MenuManager menu = manager.AddComponent<MenuManager>();
@@ -37,23 +39,8 @@ public static partial class Host
         animals.Anim = manager.AddComponent<Animation>();
         animals.Audio = manager.AddComponent<AudioSource>();
         animals._LevelSelection = levels;
-        menu.MenuPanel = menuPanel;
-        menu.AnimalPanel = animalPanel;
-        menu.GunPanel = gunPanel;
-        menu.LevelPanel = levelPanel;
-        menu.LoadingPanel = loadingPanel;
-        menu.ForbiddenPanel = forbiddenPanel;
-        foreach (string animal in AnimalNames)
-        {
-            Set(animals, animal, Child(animalPanel, animal));
-        }
-        animals.Power = Child(animalPanel, "Power").AddComponent<Image>();
-        animals.Speed = Child(animalPanel, "Speed").AddComponent<Image>();
-        animals.Weight = Child(animalPanel, "Weight").AddComponent<Image>();
-        animals.Complexity = Child(animalPanel, "Complexity").AddComponent<Image>();
-        animals.ButtonSlider = Child(animalPanel, "AnimalScrollbar").AddComponent<Scrollbar>();
-        animals.Previous = Child(animalPanel, "Previous");
-        animals.Next = Child(animalPanel, "Next");
+        Roots.ForEach(panel => Set(menu, panel.name, panel));
+        Picker(animals, animalPanel, AnimalNames, new[] { "Power", "Speed", "Weight", "Complexity" }, "ButtonSlider");
         foreach (string animal in AnimalNames)
         {
             GameObject panel = Child(levelPanel, animal + "Levels");
@@ -75,17 +62,7 @@ public static partial class Host
         GunSelection guns = gunPanel.AddComponent<GunSelection>();
         guns.Anim = gunPanel.AddComponent<Animation>();
         guns.Audio = gunPanel.AddComponent<AudioSource>();
-        foreach (string gun in new[] { "M1911", "ShortGun", "MP5", "Ak47", "M4", "Sniper", "Bow" })
-        {
-            Set(guns, gun, Child(gunPanel, gun));
-        }
-        guns.Damage = Child(gunPanel, "Damage").AddComponent<Image>();
-        guns.Force = Child(gunPanel, "Force").AddComponent<Image>();
-        guns.Range = Child(gunPanel, "Range").AddComponent<Image>();
-        guns.FireRate = Child(gunPanel, "FireRate").AddComponent<Image>();
-        guns.WeaponScrol = Child(gunPanel, "WeaponScrollbar").AddComponent<Scrollbar>();
-        guns.Previous = Child(gunPanel, "Previous");
-        guns.Next = Child(gunPanel, "Next");
+        Picker(guns, gunPanel, new[] { "M1911", "ShortGun", "MP5", "Ak47", "M4", "Sniper", "Bow" }, new[] { "Damage", "Force", "Range", "FireRate" }, "WeaponScrol");
         guns.GunSway = new AudioClip("GunSway");
         guns.swap = new AudioClip("Swap");
     }
@@ -94,9 +71,13 @@ public static partial class Host
     {
         Roots.Clear();
         Children.Clear();
-        GameObject gamePanel = Root("GamePanel", true), pausePanel = Root("PausePanel"), completePanel = Root("CompletePanel");
-        GameObject gameOverPanel = Root("GameOverPanel"), loadingPanel = Root("LoadingPanel"), reviewPanel = Root("Reviewpanel");
-        GameObject lookpad = Root("Lookpad", true), weapons = Root("PlayerWeapons", true);
+        GameObject gamePanel = Root("GamePanel", true);
+        Root("PausePanel");
+        GameObject completePanel = Root("CompletePanel"), gameOverPanel = Root("GameOverPanel");
+        Root("LoadingPanel");
+        Root("Reviewpanel");
+        Root("Lookpad", true);
+        GameObject weapons = Root("PlayerWeapons", true);
 
         GameObject managerObject = new GameObject("GameManager");
         GameManager manager = managerObject.AddComponent<GameManager>();
@@ -105,14 +86,7 @@ public static partial class Host
         manager.ButtonPress = new AudioClip("ButtonPress");
         manager.LevelCompleteSound = new AudioClip("LevelCompleteSound");
         manager.GameOverSound = new AudioClip("GameOverSound");
-        manager.GamePanel = gamePanel;
-        manager.PausePanel = pausePanel;
-        manager.CompletePanel = completePanel;
-        manager.GameOverPanel = gameOverPanel;
-        manager.LoadingPanel = loadingPanel;
-        manager.Reviewpanel = reviewPanel;
-        manager.Lookpad = lookpad;
-        manager.PlayerWeapons = weapons;
+        Roots.ForEach(panel => Set(manager, panel.name, panel));
         manager.Timertext = Child(gamePanel, "Time").AddComponent<Text>();
         manager.Scoretext = Child(gamePanel, "Score").AddComponent<Text>();
         manager.AnimalRemanText = Child(gamePanel, "Kills").AddComponent<Text>();
@@ -216,6 +190,22 @@ public static partial class Host
         }
         Children[parent].Add(child);
         return child;
+    }
+
+    /// <summary>A picker on its panel: a model for each name, four stat bars, the scrollbar and its arrows.</summary>
+    static void Picker(MonoBehaviour picker, GameObject panel, string[] models, string[] bars, string scrollbar)
+    {
+        foreach (string model in models)
+        {
+            Set(picker, model, Child(panel, model));
+        }
+        foreach (string bar in bars)
+        {
+            Set(picker, bar, Child(panel, bar).AddComponent<Image>());
+        }
+        Set(picker, scrollbar, Child(panel, scrollbar).AddComponent<Scrollbar>());
+        Set(picker, "Previous", Child(panel, "Previous"));
+        Set(picker, "Next", Child(panel, "Next"));
     }
 
     static GameObject Point(string name, float x, float z)
