@@ -59,7 +59,12 @@ public static partial class Host
         }
         string[] names = words[0].Split('.');
         Type type = names.Length == 2 ? typeof(GameManager).Assembly.GetType(names[0]) : null;
-        Component target = type != null && typeof(Component).IsAssignableFrom(type) ? Find(type) : null;
+        if (type == null || !typeof(Component).IsAssignableFrom(type))
+        {
+            Console.WriteLine("no script type " + names[0] + " in the game");
+            return;
+        }
+        Component target = Find(type);
         if (target == null)
         {
             Console.WriteLine("no active, enabled " + names[0] + " in the scene");

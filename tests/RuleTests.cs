@@ -115,7 +115,8 @@ public class RuleTests : GameTest
     public void ALineThatNamesNoMemberOrTheWrongValueSaysSoAndChangesNothing()
     {
         Hunt("Lion", 1);
-        Assert.StartsWith("no active, enabled Tiger", Do("Tiger.Roar"));
+        Assert.StartsWith("no script type Tiger", Do("Tiger.Roar"));
+        Assert.StartsWith("no active, enabled LevelSelection", Do("LevelSelection.SelectLevel 2"));
         Assert.StartsWith("GameManager has no public method or field Roar", Do("GameManager.Roar"));
         Assert.StartsWith("AttackingBeastAI.HitBody takes one Int32 value, not 'five'", Do("AttackingBeastAI.HitBody five"));
         Assert.StartsWith("GameManager.Rate takes no value", Do("GameManager.Rate now"));
