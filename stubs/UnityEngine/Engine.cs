@@ -12,7 +12,7 @@ namespace UnityEngine
     public static class Engine
     {
         internal static readonly List<GameObject> objects = new List<GameObject>();
-        internal static readonly List<(Object obj, float at)> destroys = new List<(Object, float)>();
+        internal static readonly List<(GameObject obj, float at)> destroys = new List<(GameObject, float)>();
         static readonly List<(MonoBehaviour owner, IEnumerator body, float at, int frame)> routines = new List<(MonoBehaviour, IEnumerator, float, int)>();
         static readonly List<(string name, Action build)> scenes = new List<(string, Action)>();
         internal static float clock;
@@ -98,15 +98,8 @@ namespace UnityEngine
             foreach (var destroy in destroys.Where(d => clock >= d.at).ToList())
             {
                 destroys.Remove(destroy);
-                if (destroy.obj is GameObject gameObject)
-                {
-                    objects.Remove(gameObject);
-                    gameObject.inScene = false;
-                }
-                else
-                {
-                    ((Component)destroy.obj).gameObject.components.Remove((Component)destroy.obj);
-                }
+                objects.Remove(destroy.obj);
+                destroy.obj.inScene = false;
             }
             if (pending < 0)
             {
@@ -129,7 +122,7 @@ namespace UnityEngine
 
         static bool Live(MonoBehaviour behaviour)
         {
-            return behaviour.enabled && behaviour.gameObject.inScene && behaviour.gameObject.activeSelf && behaviour.gameObject.components.Contains(behaviour);
+            return behaviour.enabled && behaviour.gameObject.inScene && behaviour.gameObject.activeSelf;
         }
 
         static void Call(MonoBehaviour behaviour, string message)

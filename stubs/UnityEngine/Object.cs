@@ -64,8 +64,8 @@ namespace UnityEngine
             return value;
         }
 
-        /// <summary>Removes a GameObject from the scene, or a component from its object, after that much game time.</summary>
-        public static void Destroy(Object obj, float t)
+        /// <summary>Removes the object from the scene after that much game time.</summary>
+        public static void Destroy(GameObject obj, float t)
         {
             Engine.destroys.Add((obj, Engine.clock + t));
         }
