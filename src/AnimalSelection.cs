@@ -257,11 +257,11 @@ public class AnimalSelection : MonoBehaviour
     }
 
     /// <summary>
-    /// Always loads "Jungle" and does not read LoadScene, whatever animal was picked.
+    /// Loads LoadScene, the scene of the animal picked.
     /// </summary>
     public void GoForHunt()
     {
-        Application.LoadLevel("Jungle");
+        Application.LoadLevel(LoadScene);
     }
 
     /// <summary>

@@ -266,7 +266,7 @@ public class GameManager : MonoBehaviour {
             {
                 StartCoroutine("Complete");
             }
-            else if (Timer < 0)
+            else if (Timer < 0 && AnimalKilled != TotalAnimal)
             {
                 GamePanelSelect("GameOverPanel");
             }
@@ -290,10 +290,10 @@ public class GameManager : MonoBehaviour {
         // Time.deltaTime is scaled, so the countdown halts while the pause panel has timeScale at
         // 0.
         Timer -= Time.deltaTime;
-        // Example: Timer 75.4 gives minutes 1 and seconds round(15.4) = 15, shown as "1 : 15";
+        // Example: Timer 75.4 rounds to 75, shown as "1 : 15", and 119.6 to 120, shown as "2 : 0";
         // seconds are not zero padded.
-        float minutes = Mathf.Floor(Timer / 60);
-        float seconds = Mathf.RoundToInt(Timer % 60);
+        float minutes = Mathf.Floor(Mathf.RoundToInt(Timer) / 60f);
+        float seconds = Mathf.RoundToInt(Timer) % 60;
         Timertext.text = minutes + " : " + seconds;
     }
 

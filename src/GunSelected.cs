@@ -17,10 +17,9 @@ public class GunSelected : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         
-		// Runs every frame, not once. The string and the G index are joined with or, and GetInt
-		// returns 0 for a missing key, so with G unset this first branch always wins whatever GUN
-		// holds.
-		if(PlayerPrefs.GetString("GUN")=="M1911" || PlayerPrefs.GetInt("G") == 0)
+		// Runs every frame, not once. The string and the G index are joined with or; a missing G
+		// reads as 0, the M1911, only when GUN holds no name either.
+		if(PlayerPrefs.GetString("GUN")=="M1911" || PlayerPrefs.GetInt("G", PlayerPrefs.GetString("GUN") == "" ? 0 : -1) == 0)
         {
             // Each index is the saved choice plus 2: G 0 maps to weaponOrder 2 and G 6 to
             // weaponOrder 8.

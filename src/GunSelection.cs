@@ -195,12 +195,13 @@ public class GunSelection : MonoBehaviour
     }
 
     /// <summary>
-    /// Loads the "Jungle" scene by name, so that scene must be in the build settings.
+    /// Loads the picked animal's scene, AnimalSelection.LoadScene, by name, so that scene must be in
+    /// the build settings.
     /// </summary>
     public void GoForHunt()
     {
 
-        Application.LoadLevel("Jungle");
+        Application.LoadLevel(AnimalSelection.LoadScene);
     }
     /// <summary>
     /// Stat bars use fillAmount in the 0..1 range, where 1 means a full bar.

@@ -9,7 +9,11 @@ public class HuntTests : GameTest
     [Fact]
     public void TheLevelSpawnsTheSavedAnimalAndEquipsTheSavedWeapon()
     {
-        Do("MenuManager.PanelSelect GunPanel", "GunSelection.GunSelect 4");
+        Do("AnimalSelection.SelectAnimal Zebra");
+        PlayerPrefs.SetString("GUN", "SNIPER");
+        Do("LevelSelection.SelectLevel 1");
+        Assert.Equal(7, Find<PlayerWeapons>().firstWeapon);
+        Do("GameManager.Menuf", "MenuManager.PanelSelect GunPanel", "GunSelection.GunSelect 4");
         Hunt("Bear", 4);
         GameManager manager = Find<GameManager>();
         Assert.Equal(3, InPlay("Bear").Length);

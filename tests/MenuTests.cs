@@ -169,12 +169,12 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void GoForHuntLoadsTheJungleFromEitherPanel()
+    public void GoForHuntLoadsThePickedAnimalsSceneFromEitherPanel()
     {
         Do("AnimalSelection.SelectAnimal Rhino", "AnimalSelection.GoForHunt");
-        Assert.Equal("Jungle", Application.loadedLevelName);
+        Assert.Equal("Desert", Application.loadedLevelName);
         Host.Start(null);
-        Do("MenuManager.PanelSelect GunPanel", "GunSelection.GoForHunt");
-        Assert.Equal("Jungle", Application.loadedLevelName);
+        Do("AnimalSelection.SelectAnimal Lion", "MenuManager.PanelSelect GunPanel", "GunSelection.GoForHunt");
+        Assert.Equal("Desert", Application.loadedLevelName);
     }
 }
