@@ -292,8 +292,9 @@ public class GameManager : MonoBehaviour {
         Timer -= Time.deltaTime;
         // Example: Timer 75.4 rounds to 75, shown as "1 : 15", and 119.6 to 120, shown as "2 : 0";
         // seconds are not zero padded.
-        float minutes = Mathf.Floor(Mathf.RoundToInt(Timer) / 60f);
-        float seconds = Mathf.RoundToInt(Timer) % 60;
+        int roundedTimer = Mathf.RoundToInt(Timer);
+        float minutes = Mathf.Floor(roundedTimer / 60f);
+        float seconds = roundedTimer % 60;
         Timertext.text = minutes + " : " + seconds;
     }
 
