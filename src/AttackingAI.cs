@@ -217,11 +217,12 @@ public class AttackingAI : MonoBehaviour {
 
 		transform.LookAt (MainCam.transform.position);
 
-		// 0.4 damage each frame while attacking, so the total depends on frame rate. It stops once
+		// 0.4 damage a frame at 30 frames a second while attacking, scaled by the frame's game time so
+		// the total is the same at any frame rate and none is dealt while paused. It stops once
 		// the health slider reaches 0.
 		if (_GameManager.HealthSlider.value > 0) {
 
-			_GameManager._FPSPlayer.ApplyDamage (0.4f, null, false);
+			_GameManager._FPSPlayer.ApplyDamage (0.4f * 30 * Time.deltaTime, null, false);
 		}
 	}
 

@@ -217,10 +217,11 @@ public class AttackingBeastAI : MonoBehaviour {
 
 		transform.LookAt (MainCam.transform.position);
 
-		// Damage of 0.4 per frame while attacking, applied until health reaches 0.
+		// Damage of 0.4 per frame at 30 frames a second while attacking, scaled by the frame's game
+		// time (none while paused), applied until health reaches 0.
 		if (_GameManager.HealthSlider.value > 0) {
 
-			_GameManager._FPSPlayer.ApplyDamage (0.4f, null, false);
+			_GameManager._FPSPlayer.ApplyDamage (0.4f * 30 * Time.deltaTime, null, false);
 		}
 	}
 
