@@ -121,9 +121,9 @@ public class GameManager : MonoBehaviour {
         Animal();
         AnimalKilled = 0;
         PlayerDeath = false;
-        int SpwanPoints = Random.Range(0, PlayerSpawnpoint.Length);
-        Player.transform.position = PlayerSpawnpoint[SpwanPoints].transform.position;
-        Player.transform.rotation = PlayerSpawnpoint[SpwanPoints].transform.rotation;
+        int PlayerSpawnIndex = Random.Range(0, PlayerSpawnpoint.Length);
+        Player.transform.position = PlayerSpawnpoint[PlayerSpawnIndex].transform.position;
+        Player.transform.rotation = PlayerSpawnpoint[PlayerSpawnIndex].transform.rotation;
 
         // Each case sets the time limit, the kill target and the number of spawn points used;
         // SpawnPoints needs at least TotalAnimal entries and OtherAnimalSpawnPoint at least 4 for

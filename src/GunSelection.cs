@@ -267,11 +267,11 @@ public class GunSelection : MonoBehaviour
 
             case "Next":
 
-                WeaponScrol.value += (float)0.293f;
+                WeaponScrol.value += 0.293f;
 
                 break;
             case "Previous":
-                WeaponScrol.value -= (float)0.293f;
+                WeaponScrol.value -= 0.293f;
 
                 break;
         }
