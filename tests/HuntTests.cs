@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The jobs of the hunt scenes, one test each.</summary>
+/// <summary>What a player does in the hunt scenes, one test each.</summary>
 public class HuntTests : GameTest
 {
     [Fact]

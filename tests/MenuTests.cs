@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The jobs of the Menu scene, one test each.</summary>
+/// <summary>What a player does in the Menu scene, one test each.</summary>
 public class MenuTests : GameTest
 {
     [Fact]

@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules that the jobs rest on.</summary>
+/// <summary>The game rules that the menu and hunt actions rest on.</summary>
 public class RuleTests : GameTest
 {
     [Fact]
